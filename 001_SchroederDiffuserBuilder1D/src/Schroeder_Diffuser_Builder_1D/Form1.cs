@@ -1,0 +1,522 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Schroeder_Diffuser_Builder_1D
+{
+    [Serializable]
+    public partial class Form1 : Form
+    {
+        public const double cm2in = 0.39370078740157477;
+        public const double m2ft = 3.280839895013123;
+
+        private bool editMood;
+        private mainWindow mainW;
+        public QRD qrd = new QRD();
+        public PRD prd = new PRD();
+        public df diffuser = new df();
+
+        public Form1(mainWindow mw, bool boo, df doo)
+        {
+            InitializeComponent();
+            //DataGridView Setup
+            DataGridViewSetup();
+            diffuser.f0 = 500;
+            diffuser.p = 7;
+            diffuser.w = 5;
+            diffuser.isInPhase = true;
+            diffuser.isReverse = false;
+
+            cb_p.SelectedIndex = 2;
+            cb_intCons.SelectedIndex = 0;
+
+            mainW = mw;//keep a reference
+
+            editMood = boo;
+            if (editMood) btn_send.Text = "OK";
+
+            if (doo == null)
+            {
+                refreshDiffuser();
+            }
+            else
+            {
+                diffuser = df.Copy(doo);
+                popChosenDiffuser(diffuser);
+            }
+
+            //To avoid unit change at start up
+            rb_i.Checked = mainW.imperial;
+        }
+        #region FormPrep
+        private void setCommonParameters(df diff)
+        {
+            diff.p = diffuser.p;
+            diff.w = diffuser.w;
+            diff.f0 = diffuser.f0;
+            diff.isInPhase = diffuser.isInPhase;
+            diff.isReverse = diffuser.isReverse;
+        }
+        private void DataGridViewSetup()
+        {
+            //Disable sorting
+            foreach (DataGridViewColumn column in this.dataGridView1.Columns)
+            {
+                column.SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+
+            //Align column name to left
+            this.dataGridView1.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+
+            //Align the data of each column to left
+            this.dataGridView1.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+
+            //Allow the multi-selection of individual cells of the DataGridView1
+            this.dataGridView1.SelectionMode = DataGridViewSelectionMode.CellSelect;
+            this.dataGridView1.MultiSelect = true;
+
+            //Prevent resizing rows and columns
+            this.dataGridView1.AllowUserToResizeColumns = false;
+            this.dataGridView1.AllowUserToResizeRows = false;
+
+            this.dataGridView1.DefaultCellStyle.Font = new System.Drawing.Font("Lucida Console", this.Font.Size);
+
+            dataGridView1.Columns[0].Width = (int)(dataGridView1.Width * 0.1);
+            dataGridView1.Columns[1].Width = (int)(dataGridView1.Width * 0.4);
+            dataGridView1.Columns[2].Width = (int)(dataGridView1.Width * 0.25);
+
+            dataGridView1.Columns[3].Width = (int)(dataGridView1.Width * 0.25);
+        }
+        private void setPrimitiveRoot(int p)
+        {
+            cb_priR_P.Items.Clear();
+            cb_priR_L.Items.Clear();
+            cb_priR_W.Items.Clear();
+
+            int[] y;
+            int k = 0;//count for the number of primitive roots found
+            bool flag;
+            for (int i = 0; i < p - 2; i++)
+            {
+                y = new int[p - 1];
+                y[0] = (i + 2) % p;
+                for (int j = 1; j < (p - 1); j++)
+                {
+                    y[j] = ((i + 2) * y[j - 1]) % p;
+                }
+
+                //Finding at least one of the root
+                int a, b;
+                flag = true;
+                for (a = 0; a < p - 2; a++)
+                    for (b = a + 1; b < p - 1; b++)
+                    {
+                        if (y[a] == y[b])
+                        {
+                            flag = false;
+                            break;
+                        }
+                    }
+                if (flag)
+                {
+                    cb_priR_P.Items.Add((i + 2).ToString());
+                    cb_priR_L.Items.Add((i + 2).ToString());
+                    cb_priR_W.Items.Add((i + 2).ToString());
+
+                    k++;
+                }
+            }
+            lb_priR_P.Text = lb_priR_L.Text = lb_priR_W.Text = "Primitive Root Variation (" + k.ToString() + ")";
+            cb_priR_P.SelectedIndex = cb_priR_L.SelectedIndex = cb_priR_W.SelectedIndex = 0;
+        }
+        private void primefinder()
+        {
+            int i;
+            bool prime;
+            for (int num = 2; num < 2003; num++)
+            {
+                prime = true;
+                i = (int)Math.Pow(num, 0.5) + 1;
+                for (int a = 2; a <= i; a++)
+                {
+                    if (num % a == 0)
+                    {
+                        prime = false;
+                        break;
+                    }
+                }
+                if (prime) Console.WriteLine(num);
+            }
+        } 
+        #endregion
+        #region Form Events Involing Refreshing
+        private void button1_Click(object sender, EventArgs e)
+        {
+            //Open QRD Optimizer Window
+            QRD_Optimizer op = new QRD_Optimizer(this);
+            op.Show();
+        }
+
+        private void tc_df_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            //When the tab is selected change
+            prepareForEachTab();
+            refreshDiffuser();
+        }
+        private void showPrimeTooLargeMsg(Exception ex)
+        {
+            MessageBox.Show("Prime number is too large.", mainW.mainTitle);
+        }
+        public void refreshDiffuser()
+        {
+            switch (tc_df.SelectedIndex)
+            {
+                case 0://QRD
+                    setCommonParameters(qrd);
+                    qrd.intCons = cb_intCons.SelectedIndex;
+                    qrd.maker();
+                    diffuser = qrd;
+                    break;
+                case 1://PRD
+                    setCommonParameters(prd);
+                    prd.priR = Convert.ToInt32(cb_priR_P.SelectedItem);
+                    prd.eq = (string)cb_eq.SelectedItem;
+                    prd.maker();
+                    diffuser = prd;
+                    break;
+                case 2://LSD
+                    break;
+                case 3://PWRD
+                    break;
+                case 4://HSD
+                    break;
+                default:
+
+                    break;
+            }
+            dataPopulate(diffuser);
+        }
+        private void setPossibleM()
+        {
+            int pr = diffuser.p;
+            cb_M.Items.Clear();
+            for (int M = 1; M < (pr - 1) / 2; M++)
+            {
+                if ((pr - 1) % M == 0 && M < (pr - 1) / M)
+                {
+                    cb_M.Items.Add(M.ToString());
+                }
+            }
+            cb_M.SelectedIndex = 1;
+        }
+        private void dataPopulate(df dftemp)
+        {
+            int j = dftemp.N;
+            if (j < 1) return;
+
+            double[] d = dftemp.d;
+            double[] dA = dftemp.dAnti;
+
+            dataGridView1.Rows.Clear();
+            dataGridView1.Rows.Add(j);
+
+           
+            if (dftemp.isReverse)
+            {
+                for (int i = 0; i < j; i++)
+                {
+                    dataGridView1[0, i].Value = (i + 1).ToString();
+                    dataGridView1[2, i].Value = (d[j - 1 - i] * Math.Pow(cm2in, Convert.ToInt16(rb_i.Checked))).ToString("0.00").PadLeft(5);
+                    dataGridView1[3, i].Value = (dA[j - 1 - i] * Math.Pow(cm2in, Convert.ToInt16(rb_i.Checked))).ToString("0.00").PadLeft(5);
+
+                }
+            }
+            else
+            {
+                for (int i = 0; i < j; i++)
+                {
+                    dataGridView1[0, i].Value = (i + 1).ToString();
+                    dataGridView1[2, i].Value = (d[i] * Math.Pow(cm2in, Convert.ToInt16(rb_i.Checked))).ToString("0.00").PadLeft(5);
+                    dataGridView1[3, i].Value = (dA[i] * Math.Pow(cm2in, Convert.ToInt16(rb_i.Checked))).ToString("0.00").PadLeft(5);
+                }
+            }
+        }
+        #endregion
+
+
+        private void nud_w_ValueChanged(object sender, EventArgs e)
+        {
+            double width = (double)nud_w.Value / Math.Pow(cm2in, Convert.ToInt16(rb_i.Checked));
+            diffuser.w = width;
+        }
+        private void rb_i_CheckedChanged(object sender, EventArgs e)
+        {
+            decimal val;
+            if (rb_i.Checked)
+            {
+                label1.Text = "Well Width (in)";
+                val = nud_w.Value;
+                nud_w.Maximum = (decimal)(100 * cm2in);
+                nud_w.Minimum = (decimal)1;
+                nud_w.Value = val * (decimal)cm2in;
+                dataGridView1.Columns[2].HeaderText = "Well Depth (in)";
+                dataGridView1.Columns[3].HeaderText = "Wood Depth (in)";
+
+            }
+            else
+            {
+                label1.Text = "Well Width (cm)";
+                val = nud_w.Value;
+                nud_w.Maximum = (decimal)100;
+                nud_w.Minimum = (decimal)2.54;
+                nud_w.Value = val / (decimal)cm2in;
+                dataGridView1.Columns[2].HeaderText = "Well Depth (cm)";
+                dataGridView1.Columns[3].HeaderText = "Wood Depth (cm)";
+            }
+
+            dataPopulate(diffuser);
+            return;
+        }
+        private void cb_p_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            diffuser.p = Convert.ToInt32(cb_p.SelectedItem);
+            prepareForEachTab();
+        }
+        private void prepareForEachTab()
+        {
+            int pr = diffuser.p;
+            switch (tc_df.SelectedIndex)
+            {
+                case 0: //QRD
+                    cb_intCons.Items.Clear();
+                    for (int i = 0; i < pr; i++)
+                    {
+                        cb_intCons.Items.Add(i.ToString());
+                    }
+                    cb_intCons.SelectedIndex = 0;
+                    break;
+                case 1: //PRD
+                    cb_eq.SelectedIndex = 0;
+                    setPrimitiveRoot(pr);
+                    break;
+                case 2: //LSD
+                case 3: //PWRD
+                case 4: //HSD
+                    mainW.showNotAvailableMsg();
+                    break;
+                case -1:
+                    setPrimitiveRoot(pr);
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        public string ToBinary(long Decimal, int length)
+        {
+            long BinaryHolder;
+            char[] BinaryArray;
+            string BinaryResult = "";
+            while (Decimal > 0)
+            {
+                BinaryHolder = Decimal % 2;
+                BinaryResult += BinaryHolder;
+                Decimal /= 2;
+            }
+            while (BinaryResult.Length < length) BinaryResult += "0";
+            BinaryArray = BinaryResult.ToCharArray();
+            Array.Reverse(BinaryArray);
+            BinaryResult = new string(BinaryArray);
+
+            return BinaryResult;
+        }
+        #region FileManu Event
+        private void saveDiffuserToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+
+            mainW.showNotAvailableMsg();
+        }
+        private void loadDiffuserToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            mainW.showNotAvailableMsg();
+        }
+        private void popChosenDiffuser(df temp)//to previously saved diffuser params
+        {
+            nud_f0.Value = (decimal)temp.f0;
+            nud_w.Value = (decimal)temp.w;
+            cb_p.SelectedItem = temp.p.ToString();
+            cbox_phase.Checked = !temp.isInPhase;
+            cbox_Reverse.Checked = temp.isReverse;
+
+            switch (temp.GetType().Name)
+            {
+                case "QRD":
+                    qrd = (QRD)temp;
+                    tc_df.SelectedIndex = 0;
+                    prepareForEachTab();//To populate intergers
+                    cb_intCons.SelectedIndex = qrd.intCons;
+                    break;
+                case "PRD":
+                    prd = (PRD)temp;
+                    tc_df.SelectedIndex = 1;
+                    prepareForEachTab();//To populate primitive roots
+                    cb_priR_P.SelectedItem = prd.priR.ToString();
+                    cb_eq.SelectedItem = prd.eq;
+                    break;
+                case "LSD":
+                    mainW.showNotAvailableMsg();
+                    break;
+                case "PWRD":
+                    mainW.showNotAvailableMsg();
+                    break;
+                case "HSD":
+                    mainW.showNotAvailableMsg();
+                    break;
+            }
+            dataPopulate(temp);
+        }
+        #endregion
+        #region Miscellaneous Events
+        private void nud_f0_ValueChanged(object sender, EventArgs e)
+        {
+            double val = (double)nud_f0.Value;
+            diffuser.f0 = val;
+        }
+        private void cb_M_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            cb_r_w.Items.Clear();
+            for (int i = 0; i < Convert.ToInt32(cb_M.SelectedItem); i++)
+            {
+                cb_r_w.Items.Add(i);
+            }
+            cb_r_w.SelectedIndex = 0;
+        }
+        private void button3_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+        private void btn_send_Click(object sender, EventArgs e)
+        {
+            refreshDiffuser();
+            if (tc_df.SelectedIndex >= 2)
+            {
+                mainW.showNotAvailableMsg();
+                return;
+            }
+            df tempdf = df.Copy(diffuser);
+            if (editMood)
+            {
+                for (int i = 0; i < mainW.selR.Length; i++)//selR can be multiple
+                {
+                    mainW.dfs.RemoveAt(mainW.selR[i]);
+                    mainW.dfs.Insert(mainW.selR[i], tempdf);
+                }
+                mainW.dataEdit();
+                editMood = false;
+                Close();
+            }
+            else
+            {
+                if (mainW.selR == null || (mainW.selR.Length == 0))
+                {
+                    mainW.dfs.Add(tempdf);
+                    mainW.dataAdd();
+                }
+                else
+                {
+                    mainW.dfs.Insert(mainW.selR[0] + 1, tempdf);
+                    mainW.dataPopulate();
+                    mainW.selR[0]++;
+                }
+            }
+
+        }
+        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            mainW.frm1 = null;
+        } 
+        #endregion
+        #region Data Grid View Events
+        private void dataGridView1_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            double[] dataDepth = diffuser.d;
+            bool reverse = diffuser.isReverse;
+            double scale = 0;
+            System.Drawing.Rectangle Bar = new System.Drawing.Rectangle();
+
+            //Check just to see whether its on a populated string, not the Header&RowSelector
+            if ((e.ColumnIndex == 1) && (e.RowIndex >= 0))
+            {
+                if ((e.PaintParts & DataGridViewPaintParts.Background) == DataGridViewPaintParts.Background)
+                {
+                    scale = (e.CellBounds.Width) / dataDepth.Max();
+                                       
+                    if (reverse)
+                    {
+                        Bar.Width = (int)(dataDepth[dataGridView1.RowCount -1 -e.RowIndex] * scale);
+                    }
+                    else
+                    {
+                        Bar.Width = (int)(dataDepth[e.RowIndex] * scale);
+                    }
+                    Bar.Height = e.CellBounds.Height;
+                    Bar.X = e.CellBounds.X + e.CellBounds.Width- Bar.Width;
+                    Bar.Y = e.CellBounds.Y;
+
+                    e.Graphics.FillRectangle(Brushes.SaddleBrown, e.CellBounds);
+                    e.Graphics.FillRectangle(Brushes.White, Bar);
+
+                    DataGridViewPaintParts paintParts = e.PaintParts & ~DataGridViewPaintParts.Background;
+                    e.Paint(e.ClipBounds, paintParts);
+                    e.Handled = true;
+
+                }
+            }
+        } 
+        #endregion
+
+        private void cbox_Reverse_CheckedChanged(object sender, EventArgs e)
+        {
+            bool rev = cbox_Reverse.Checked;
+            diffuser.isReverse = rev;
+        }
+
+        private void cbox_phase_CheckedChanged(object sender, EventArgs e)
+        {
+            bool ip = !cbox_phase.Checked;
+            diffuser.isInPhase = ip;
+        }
+
+        private void btn_refresh_Click(object sender, EventArgs e)
+        {
+            refreshDiffuser();
+        }
+
+        private void Form1_DoubleClick(object sender, EventArgs e)
+        {
+            refreshDiffuser();
+        }
+
+        private void tc_df_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '\r' || e.KeyChar == '\t')
+                refreshDiffuser();
+        }
+
+        private void cbox_phase_Click(object sender, EventArgs e)
+        {
+            refreshDiffuser();
+        }
+
+        private void nud_PQ_ValueChanged(object sender, EventArgs e)
+        {
+            string bin = ToBinary((long)nud_PQ.Value, (diffuser.p-1)/2);
+            tb_PQ.Text = "1" + bin;
+            for (int i = 0; i < bin.Length; i++)
+            {
+                tb_PQ.Text+= bin.Substring(bin.Length-1-i, 1);
+            }
+        }
+    }
+}

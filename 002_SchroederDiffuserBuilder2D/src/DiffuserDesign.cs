@@ -1,0 +1,131 @@
+using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+
+namespace Schroeder_Diffuser_Builder_2D
+{
+    /// <summary>
+    /// the main design fundamental class, holding the parameters every diffuser shares
+    /// </summary>
+    [Serializable]
+    public class DiffuserDesign
+    {
+        public const double cm2in = 0.39370078740157477;
+        public const double m2ft = 3.280839895013123;
+        public int Prime;
+        public int colN;
+        public int rowN;
+        public int SequenceLength;
+        public double Width;
+        public double DesignFrequency;
+        public bool isInPhase;
+        public bool isReverse;
+        public double[] Depths;
+        public bool inUse = true;
+        public int rowID = 1;
+        public int colID = 1;
+        public static double SpeedOfSound = 344.3;
+
+        public DiffuserDesign()
+        {
+        }
+
+        // writes this design to the given file
+        public void Save(string filepath)
+        {
+            BinaryFormatter formatter = new BinaryFormatter();
+            using (Stream stream = File.OpenWrite(filepath))
+            {
+                formatter.Serialize(stream, this);
+            }
+        }
+
+        // creates an independent copy of the given design, keeping its concrete type
+        public static DiffuserDesign Copy(DiffuserDesign temp)
+        {
+            string typeName = temp.GetType().Name;
+            if (typeName == "QRD")
+            {
+                QRD sample = (QRD)temp;
+                QRD copy = new QRD();
+                copyCommomItems1(copy, temp);
+                copyCommomItems2(copy, temp);
+                copy.intCons = sample.intCons;
+                return copy;
+            }
+            else if (typeName == "QrdGrid")
+            {
+                QrdGrid sample = (QrdGrid)temp;
+                QrdGrid copy = new QrdGrid();
+                copyCommomItems1(copy, temp);
+                copy.d = new double[sample.d.GetLength(0), sample.d.GetLength(1)];
+                copy.maxD = sample.maxD;
+                for (int row = 0; row < sample.d.GetLength(0); row++)
+                {
+                    for (int col = 0; col < sample.d.GetLength(1); col++)
+                    {
+                        copy.d[row, col] = sample.d[row, col];
+                    }
+                }
+                copy.intCons = sample.intCons;
+                return copy;
+            }
+            else if (typeName == "PRD")
+            {
+                PRD sample = (PRD)temp;
+                PRD copy = new PRD();
+                copyCommomItems1(copy, temp);
+                copyCommomItems2(copy, temp);
+                copy.PrimitiveRoot = sample.PrimitiveRoot;
+                copy.Equation = sample.Equation;
+                return copy;
+            }
+            else if (typeName == "PrdGrid")
+            {
+                PrdGrid sample = (PrdGrid)temp;
+                PrdGrid copy = new PrdGrid();
+                copyCommomItems1(copy, temp);
+                copy.d = new double[sample.d.GetLength(0), sample.d.GetLength(1)];
+                copy.maxD = sample.maxD;
+                for (int row = 0; row < sample.d.GetLength(0); row++)
+                {
+                    for (int col = 0; col < sample.d.GetLength(1); col++)
+                    {
+                        copy.d[row, col] = sample.d[row, col];
+                    }
+                }
+                copy.priR = sample.priR;
+                copy.eq = sample.eq;
+                return copy;
+            }
+            else
+            {
+                return new DiffuserDesign();
+            }
+        }
+
+        private static void copyCommomItems1(DiffuserDesign theCopy, DiffuserDesign sample)
+        {
+            theCopy.Prime = sample.Prime;
+            theCopy.SequenceLength = sample.SequenceLength;
+            theCopy.Width = sample.Width;
+            theCopy.DesignFrequency = sample.DesignFrequency;
+            theCopy.isInPhase = sample.isInPhase;
+            theCopy.isReverse = sample.isReverse;
+            theCopy.inUse = sample.inUse;
+            theCopy.colN = sample.colN;
+            theCopy.rowN = sample.rowN;
+            theCopy.colID = sample.colID;
+            theCopy.rowID = sample.rowID;
+        }
+
+        private static void copyCommomItems2(DiffuserDesign theCopy, DiffuserDesign sample)
+        {
+            theCopy.Depths = new double[sample.Depths.Length];
+            for (int i = 0; i < sample.Depths.Length; i++)
+            {
+                theCopy.Depths[i] = sample.Depths[i];
+            }
+        }
+    }
+}
