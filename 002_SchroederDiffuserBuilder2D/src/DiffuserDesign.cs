@@ -58,13 +58,13 @@ namespace Schroeder_Diffuser_Builder_2D
                 QrdGrid sample = (QrdGrid)temp;
                 QrdGrid copy = new QrdGrid();
                 copyCommomItems1(copy, temp);
-                copy.d = new double[sample.d.GetLength(0), sample.d.GetLength(1)];
+                copy.WellDepths = new double[sample.WellDepths.GetLength(0), sample.WellDepths.GetLength(1)];
                 copy.maxD = sample.maxD;
-                for (int row = 0; row < sample.d.GetLength(0); row++)
+                for (int row = 0; row < sample.WellDepths.GetLength(0); row++)
                 {
-                    for (int col = 0; col < sample.d.GetLength(1); col++)
+                    for (int col = 0; col < sample.WellDepths.GetLength(1); col++)
                     {
-                        copy.d[row, col] = sample.d[row, col];
+                        copy.WellDepths[row, col] = sample.WellDepths[row, col];
                     }
                 }
                 copy.intCons = sample.intCons;
@@ -85,17 +85,17 @@ namespace Schroeder_Diffuser_Builder_2D
                 PrdGrid sample = (PrdGrid)temp;
                 PrdGrid copy = new PrdGrid();
                 copyCommomItems1(copy, temp);
-                copy.d = new double[sample.d.GetLength(0), sample.d.GetLength(1)];
+                copy.WellDepths = new double[sample.WellDepths.GetLength(0), sample.WellDepths.GetLength(1)];
                 copy.maxD = sample.maxD;
-                for (int row = 0; row < sample.d.GetLength(0); row++)
+                for (int row = 0; row < sample.WellDepths.GetLength(0); row++)
                 {
-                    for (int col = 0; col < sample.d.GetLength(1); col++)
+                    for (int col = 0; col < sample.WellDepths.GetLength(1); col++)
                     {
-                        copy.d[row, col] = sample.d[row, col];
+                        copy.WellDepths[row, col] = sample.WellDepths[row, col];
                     }
                 }
-                copy.priR = sample.priR;
-                copy.eq = sample.eq;
+                copy.PrimitiveRoot = sample.PrimitiveRoot;
+                copy.FormulaName = sample.FormulaName;
                 return copy;
             }
             else

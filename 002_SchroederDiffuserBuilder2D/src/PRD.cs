@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Schroeder_Diffuser_Builder_1D;
 
 namespace Schroeder_Diffuser_Builder_2D
 {
@@ -116,9 +117,9 @@ namespace Schroeder_Diffuser_Builder_2D
             {
                 frm1 = x;
                 // inheriting p, intCons, w and re-calculate maximum well depth
-                this.p = x.qrd.Prime;
+                this.p = x.qrd.PrimeNumber;
                 this.intCons = x.qrd.intCons;
-                this.w = x.qrd.Width;
+                this.w = x.qrd.WellWidth;
                 this.maxD = x.qrd.Depths.Max();
                 this.c = DiffuserDesign.SpeedOfSound;
                 // set N drop menu to intheriting it's initial value

@@ -14,7 +14,7 @@ namespace Schroeder_Diffuser_Builder_2D
         public void maker()
         {
             
-            SequenceLength = Prime - 1;
+            SequenceLength = Prime;
             Depths = new double[SequenceLength];
             int[] s = new int[SequenceLength];
             for (int i = 0; i < SequenceLength; i++)

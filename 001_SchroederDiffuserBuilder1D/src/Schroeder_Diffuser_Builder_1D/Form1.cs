@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Schroeder_Diffuser_Builder_2D;
 
 namespace Schroeder_Diffuser_Builder_1D
 {
@@ -13,18 +14,18 @@ namespace Schroeder_Diffuser_Builder_1D
 
         private bool editMood;
         private mainWindow mainW;
-        public QRD qrd = new QRD();
-        public PRD prd = new PRD();
-        public df diffuser = new df();
+        public QuadraticResidueDiffuser qrd = new QuadraticResidueDiffuser();
+        public PrimitiveRootDiffuser prd = new PrimitiveRootDiffuser();
+        public Diffuser diffuser = new Diffuser();
 
-        public Form1(mainWindow mw, bool boo, df doo)
+        public Form1(mainWindow mw, bool boo, Diffuser doo)
         {
             InitializeComponent();
             //DataGridView Setup
             DataGridViewSetup();
-            diffuser.f0 = 500;
-            diffuser.p = 7;
-            diffuser.w = 5;
+            diffuser.DesignFrequency = 500;
+            diffuser.PrimeNumber = 7;
+            diffuser.WellWidth = 5;
             diffuser.isInPhase = true;
             diffuser.isReverse = false;
 
@@ -42,7 +43,7 @@ namespace Schroeder_Diffuser_Builder_1D
             }
             else
             {
-                diffuser = df.Copy(doo);
+                diffuser = Diffuser.Copy(doo);
                 popChosenDiffuser(diffuser);
             }
 
@@ -50,11 +51,11 @@ namespace Schroeder_Diffuser_Builder_1D
             rb_i.Checked = mainW.imperial;
         }
         #region FormPrep
-        private void setCommonParameters(df diff)
+        private void setCommonParameters(Diffuser diff)
         {
-            diff.p = diffuser.p;
-            diff.w = diffuser.w;
-            diff.f0 = diffuser.f0;
+            diff.PrimeNumber = diffuser.PrimeNumber;
+            diff.WellWidth = diffuser.WellWidth;
+            diff.DesignFrequency = diffuser.DesignFrequency;
             diff.isInPhase = diffuser.isInPhase;
             diff.isReverse = diffuser.isReverse;
         }
@@ -180,8 +181,8 @@ namespace Schroeder_Diffuser_Builder_1D
                     break;
                 case 1://PRD
                     setCommonParameters(prd);
-                    prd.priR = Convert.ToInt32(cb_priR_P.SelectedItem);
-                    prd.eq = (string)cb_eq.SelectedItem;
+                    prd.PrimitiveRoot = Convert.ToInt32(cb_priR_P.SelectedItem);
+                    prd.DesignMethod = (string)cb_eq.SelectedItem;
                     prd.maker();
                     diffuser = prd;
                     break;
@@ -199,7 +200,7 @@ namespace Schroeder_Diffuser_Builder_1D
         }
         private void setPossibleM()
         {
-            int pr = diffuser.p;
+            int pr = diffuser.PrimeNumber;
             cb_M.Items.Clear();
             for (int M = 1; M < (pr - 1) / 2; M++)
             {
@@ -210,12 +211,12 @@ namespace Schroeder_Diffuser_Builder_1D
             }
             cb_M.SelectedIndex = 1;
         }
-        private void dataPopulate(df dftemp)
+        private void dataPopulate(Diffuser dftemp)
         {
-            int j = dftemp.N;
+            int j = dftemp.SequenceLength;
             if (j < 1) return;
 
-            double[] d = dftemp.d;
+            double[] d = dftemp.Depths;
             double[] dA = dftemp.dAnti;
 
             dataGridView1.Rows.Clear();
@@ -248,7 +249,7 @@ namespace Schroeder_Diffuser_Builder_1D
         private void nud_w_ValueChanged(object sender, EventArgs e)
         {
             double width = (double)nud_w.Value / Math.Pow(cm2in, Convert.ToInt16(rb_i.Checked));
-            diffuser.w = width;
+            diffuser.WellWidth = width;
         }
         private void rb_i_CheckedChanged(object sender, EventArgs e)
         {
@@ -280,12 +281,12 @@ namespace Schroeder_Diffuser_Builder_1D
         }
         private void cb_p_SelectedIndexChanged(object sender, EventArgs e)
         {
-            diffuser.p = Convert.ToInt32(cb_p.SelectedItem);
+            diffuser.PrimeNumber = Convert.ToInt32(cb_p.SelectedItem);
             prepareForEachTab();
         }
         private void prepareForEachTab()
         {
-            int pr = diffuser.p;
+            int pr = diffuser.PrimeNumber;
             switch (tc_df.SelectedIndex)
             {
                 case 0: //QRD
@@ -341,28 +342,28 @@ namespace Schroeder_Diffuser_Builder_1D
         {
             mainW.showNotAvailableMsg();
         }
-        private void popChosenDiffuser(df temp)//to previously saved diffuser params
+        private void popChosenDiffuser(Diffuser temp)//to previously saved diffuser params
         {
-            nud_f0.Value = (decimal)temp.f0;
-            nud_w.Value = (decimal)temp.w;
-            cb_p.SelectedItem = temp.p.ToString();
+            nud_f0.Value = (decimal)temp.DesignFrequency;
+            nud_w.Value = (decimal)temp.WellWidth;
+            cb_p.SelectedItem = temp.PrimeNumber.ToString();
             cbox_phase.Checked = !temp.isInPhase;
             cbox_Reverse.Checked = temp.isReverse;
 
             switch (temp.GetType().Name)
             {
-                case "QRD":
-                    qrd = (QRD)temp;
+                case "QuadraticResidueDiffuser":
+                    qrd = (QuadraticResidueDiffuser)temp;
                     tc_df.SelectedIndex = 0;
                     prepareForEachTab();//To populate intergers
                     cb_intCons.SelectedIndex = qrd.intCons;
                     break;
-                case "PRD":
-                    prd = (PRD)temp;
+                case "PrimitiveRootDiffuser":
+                    prd = (PrimitiveRootDiffuser)temp;
                     tc_df.SelectedIndex = 1;
                     prepareForEachTab();//To populate primitive roots
-                    cb_priR_P.SelectedItem = prd.priR.ToString();
-                    cb_eq.SelectedItem = prd.eq;
+                    cb_priR_P.SelectedItem = prd.PrimitiveRoot.ToString();
+                    cb_eq.SelectedItem = prd.DesignMethod;
                     break;
                 case "LSD":
                     mainW.showNotAvailableMsg();
@@ -381,7 +382,7 @@ namespace Schroeder_Diffuser_Builder_1D
         private void nud_f0_ValueChanged(object sender, EventArgs e)
         {
             double val = (double)nud_f0.Value;
-            diffuser.f0 = val;
+            diffuser.DesignFrequency = val;
         }
         private void cb_M_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -404,7 +405,7 @@ namespace Schroeder_Diffuser_Builder_1D
                 mainW.showNotAvailableMsg();
                 return;
             }
-            df tempdf = df.Copy(diffuser);
+            Diffuser tempdf = Diffuser.Copy(diffuser);
             if (editMood)
             {
                 for (int i = 0; i < mainW.selR.Length; i++)//selR can be multiple
@@ -440,7 +441,7 @@ namespace Schroeder_Diffuser_Builder_1D
         #region Data Grid View Events
         private void dataGridView1_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            double[] dataDepth = diffuser.d;
+            double[] dataDepth = diffuser.Depths;
             bool reverse = diffuser.isReverse;
             double scale = 0;
             System.Drawing.Rectangle Bar = new System.Drawing.Rectangle();
@@ -511,7 +512,7 @@ namespace Schroeder_Diffuser_Builder_1D
 
         private void nud_PQ_ValueChanged(object sender, EventArgs e)
         {
-            string bin = ToBinary((long)nud_PQ.Value, (diffuser.p-1)/2);
+            string bin = ToBinary((long)nud_PQ.Value, (diffuser.PrimeNumber-1)/2);
             tb_PQ.Text = "1" + bin;
             for (int i = 0; i < bin.Length; i++)
             {

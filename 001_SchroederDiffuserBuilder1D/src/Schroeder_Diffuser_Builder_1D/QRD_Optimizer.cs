@@ -59,15 +59,15 @@ namespace Schroeder_Diffuser_Builder_1D
             try
             {
                 frm1 = x;
-                p = x.qrd.p;
+                p = x.qrd.PrimeNumber;
                 cb_N.SelectedItem = p.ToString();
                 intCons = x.qrd.intCons;
                 nud_intCons.Maximum = x.cb_intCons.Items.Count - 1;
                 nud_intCons.Value = intCons;
                 imperial = x.rb_i.Checked;
-                w = x.qrd.w;
+                w = x.qrd.WellWidth;
                 nud_w.Value = (decimal)w;
-                maxD = x.qrd.d.Max();
+                maxD = x.qrd.Depths.Max();
                 nud_MaxD.Value = (decimal)maxD;
                 setUnit();
                 c = Diffuser.SpeedOfSound;

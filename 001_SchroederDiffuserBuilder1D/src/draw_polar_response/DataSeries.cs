@@ -4,6 +4,7 @@
  */
 using System.Collections;
 using System.Drawing;
+using Schroeder_Diffuser_Builder_2D;
 
 namespace draw_polar_response
 {
