@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Schroeder_Diffuser_Builder_2D;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -41,5 +42,25 @@ static class Gui
         timer.Stop();
         timer.Dispose();
         return captions;
+    }
+}
+
+/// <summary>
+/// Opens the main window as Program.Main does, and closes every window after the test.
+/// </summary>
+public abstract class MainWindowTest : IDisposable
+{
+    protected readonly mainWindow mw = new mainWindow();
+
+    protected MainWindowTest()
+    {
+        mw.Show();
+        Application.DoEvents();
+    }
+
+    public void Dispose()
+    {
+        foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Close();
+        Application.DoEvents();
     }
 }
