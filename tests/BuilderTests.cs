@@ -94,11 +94,13 @@ public class BuilderTests : MainWindowTest
         Form1 f = OpenBuilder();
         Send(f, "3");
         Send(f, "5");
+        Send(f, "17");
+        Assert.Empty(mw.selR);
         SelectRows(0);
         Send(f, "7");
         Send(f, "11");
-        Assert.Equal(new[] { 3, 7, 11, 5 }, mw.dfs.Select(d => d.PrimeNumber));
-        Assert.Equal(new[] { "3", "7", "11", "5" }, Column(Gui.Find<DataGridView>(mw, "dataGridView1"), 1));
+        Assert.Equal(new[] { 3, 7, 11, 5, 17 }, mw.dfs.Select(d => d.PrimeNumber));
+        Assert.Equal(new[] { "3", "7", "11", "5", "17" }, Column(Gui.Find<DataGridView>(mw, "dataGridView1"), 1));
 
         // one builder at a time: Edit waits until the open one closes
         SelectRows(1, 3);
@@ -111,8 +113,8 @@ public class BuilderTests : MainWindowTest
         Form1 edit = mw.frm1;
         Assert.Equal("7", edit.cb_p.SelectedItem);
         Send(edit, "13");
-        Assert.Equal(new[] { 3, 13, 11, 13 }, mw.dfs.Select(d => d.PrimeNumber));
-        Assert.Equal(new[] { "3", "13", "11", "13" }, Column(Gui.Find<DataGridView>(mw, "dataGridView1"), 1));
+        Assert.Equal(new[] { 3, 13, 11, 13, 17 }, mw.dfs.Select(d => d.PrimeNumber));
+        Assert.Equal(new[] { "3", "13", "11", "13", "17" }, Column(Gui.Find<DataGridView>(mw, "dataGridView1"), 1));
         Assert.Null(mw.frm1);
     }
 
