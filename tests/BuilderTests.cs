@@ -103,16 +103,21 @@ public class BuilderTests : MainWindowTest
         Assert.Equal(new[] { "3", "7", "11", "5", "17" }, Column(Gui.Find<DataGridView>(mw, "dataGridView1"), 1));
 
         // one builder at a time: Edit waits until the open one closes
-        SelectRows(1, 3);
         Gui.Click(mw, "btn_edit");
         Assert.Same(f, mw.frm1);
         Gui.Click(f, "button3");
         Assert.Null(mw.frm1);
 
+        // the inserts left row 1 (7) highlighted: Edit opens it and OK replaces it alone
         Gui.Click(mw, "btn_edit");
         Form1 edit = mw.frm1;
         Assert.Equal("7", edit.cb_p.SelectedItem);
-        Send(edit, "13");
+        Send(edit, "19");
+        Assert.Equal(new[] { 3, 19, 11, 5, 17 }, mw.dfs.Select(d => d.PrimeNumber));
+
+        SelectRows(1, 3);
+        Gui.Click(mw, "btn_edit");
+        Send(mw.frm1, "13");
         Assert.Equal(new[] { 3, 13, 11, 13, 17 }, mw.dfs.Select(d => d.PrimeNumber));
         Assert.Equal(new[] { "3", "13", "11", "13", "17" }, Column(Gui.Find<DataGridView>(mw, "dataGridView1"), 1));
         Assert.Null(mw.frm1);
@@ -153,7 +158,7 @@ public class BuilderTests : MainWindowTest
         Assert.StartsWith("    The lowest design frequency is 250 Hz, which could be obtained when interger constant is 1.", result.Text);
         op.rb_d.Checked = true;
         Application.DoEvents();
-        Assert.StartsWith("    The minimum depth is 13.77 cm, which could be obtained when interger constant is 1.", result.Text);
+        Assert.StartsWith("    The minimum depth is 10.28 cm, which could be obtained when interger constant is 1.", result.Text);
 
         // 002's copy of the optimizer reads the same builder
         var op2 = new Schroeder_Diffuser_Builder_2D.QRD_Optimizer(f);

@@ -258,6 +258,7 @@ namespace Schroeder_Diffuser_Builder_1D
             // fires this handler too.
             tb_freq.Visible = nud_MaxD.Visible = rb_f.Checked;
             tb_MaxD.Visible = nud_feq.Visible = !rb_f.Checked;
+            freq = (double)nud_feq.Value;
             mainCalculator();
         }
 
