@@ -159,11 +159,30 @@ public class BuilderTests : MainWindowTest
         op.rb_d.Checked = true;
         Application.DoEvents();
         Assert.StartsWith("    The minimum depth is 10.28 cm, which could be obtained when interger constant is 1.", result.Text);
+        // constant 0 needs 4/5 of half a wavelength: the depth box stays within its limits
+        var frequency = Gui.Find<NumericUpDown>(op, "nud_feq");
+        frequency.Value = 10000;
+        Assert.Equal("1.38", Gui.Find<TextBox>(op, "tb_MaxD").Text);
+        Assert.Equal(2.54m, Gui.Find<NumericUpDown>(op, "nud_MaxD").Value);
+        frequency.Value = 25;
+        Assert.Equal("550.88", Gui.Find<TextBox>(op, "tb_MaxD").Text);
+        Assert.Equal(300m, Gui.Find<NumericUpDown>(op, "nud_MaxD").Value);
+        // and Optimize Frequency starts from the box's 300 cm
+        Gui.Find<RadioButton>(op, "rb_f").Checked = true;
+        Assert.Equal("45.91", Gui.Find<TextBox>(op, "tb_freq").Text);
 
-        // 002's copy of the optimizer reads the same builder
+        // 002's copy of the optimizer reads the same builder, here in inches
+        f.rb_i.Checked = true;
         var op2 = new Schroeder_Diffuser_Builder_2D.QRD_Optimizer(f);
         Assert.NotNull(op2.Icon);
         Assert.StartsWith("    The lowest design frequency is 250 Hz", Gui.Find<TextBox>(op2, "tb_resultF").Text);
+        // the 500 Hz it worked out gives 27.54 cm, shown as 10.84 in
+        Gui.Find<RadioButton>(op2, "rb_d").Checked = true;
+        var depth2 = Gui.Find<NumericUpDown>(op2, "nud_MaxD");
+        Assert.Equal(10.84m, Math.Round(depth2.Value, 2));
+        Gui.Find<NumericUpDown>(op2, "nud_feq").Value = 25;
+        Assert.Equal("216.88", op2.tb_MaxD.Text);
+        Assert.Equal(depth2.Maximum, depth2.Value);
         op2.Dispose();
     }
 

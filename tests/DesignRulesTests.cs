@@ -171,6 +171,7 @@ public class DesignRulesTests
         Assert.Equal("DataSeries3", unnamed.SeriesName);
         Assert.Same(unnamed, dc.DataSeriesList[2]);
 
+        dc.Insert(1, new DataSeries { SeriesName = "older" });
         dc.Remove("older");
         Assert.Equal(new[] { "newer", "DataSeries3" }, dc.DataSeriesList.Cast<DataSeries>().Select(s => s.SeriesName));
     }

@@ -93,6 +93,12 @@ public class ViewTests : MainWindowTest
         Gui.Find<CheckBox>(mw, "cbox_surface").Checked = true;
         Bitmap surface = Paint(plot2);
         Assert.True(Count(surface, Color.White) < Count(mesh, Color.White) - 1000);
+        // the surface fills every quad that the mesh outlines
+        int bare = 0;
+        for (int x = 0; x < mesh.Width; x++)
+            for (int y = 0; y < mesh.Height; y++)
+                if (mesh.GetPixel(x, y).ToArgb() != Color.White.ToArgb() && surface.GetPixel(x, y).ToArgb() == Color.White.ToArgb()) bare++;
+        Assert.Equal(0, bare);
     }
 
     [Fact]

@@ -57,8 +57,8 @@ namespace Schroeder_Diffuser_Builder_2D
 		{
 			dataSeriesList.Insert(dataSeriesIndex, ds);
 			// Unnamed series are named from the insert position plus one, so inserting at 2 gives
-			// DataSeries3. Only an empty name counts, because a null name does not equal "".
-			if (ds.SeriesName == "") 
+			// DataSeries3. A null name counts as empty.
+			if (string.IsNullOrEmpty(ds.SeriesName)) 
 			{
 				dataSeriesIndex++;
 				ds.SeriesName = "DataSeries" + dataSeriesIndex.ToString();
@@ -78,7 +78,7 @@ namespace Schroeder_Diffuser_Builder_2D
 				{
 					DataSeries ds = (DataSeries)dataSeriesList[i];
 					// Names are compared with string ==, which is exact and case-sensitive.
-					if (ds.SeriesName == dataSeriesName) dataSeriesList.RemoveAt(i);
+					if (ds.SeriesName == dataSeriesName) dataSeriesList.RemoveAt(i--);
 				}
 			}
 		}

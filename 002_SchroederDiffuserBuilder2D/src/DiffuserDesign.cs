@@ -34,7 +34,7 @@ namespace Schroeder_Diffuser_Builder_2D
         public void Save(string filepath)
         {
             BinaryFormatter formatter = new BinaryFormatter();
-            using (Stream stream = File.OpenWrite(filepath))
+            using (Stream stream = File.Create(filepath))
             {
                 formatter.Serialize(stream, this);
             }

@@ -603,6 +603,7 @@ namespace Schroeder_Diffuser_Builder_2D
 					if (mainW.cs.IsColorLegend) 
 					{
 						Color c = AddColor(cs, pt2[ii, j], zmin, zmax);
+						outlineP.Dispose();
 						outlineP = new Pen(c, ds.LineStyle.Thickness);
 						outlineP.DashStyle = ds.LineStyle.Pattern;
 					}
@@ -650,7 +651,7 @@ namespace Schroeder_Diffuser_Builder_2D
 
 			for (int i = 0; i < pt.GetLength(0)-1; i++)
 			{
-				for (int j = 0; j < (pt.GetLength(1)-1)/2; j++)
+				for (int j = 0; j < pt.GetLength(1)-1; j++)
 				{
 					int ii = i;
 
@@ -660,12 +661,16 @@ namespace Schroeder_Diffuser_Builder_2D
 					outline[3] = new PointF(outline2[ii+1, j].X, outline2[ii+1, j].Y);
 
 					Color c = AddColor(cs, pt2[ii, j], zmin, zmax);
+					colorB.Dispose();
 					colorB = new SolidBrush(c);
 
 					g.FillPolygon(colorB, outline);
 					if (ds.LineStyle.IsVisible) g.DrawPolygon(outlineP, outline);
 				}
 			}
+
+			outlineP.Dispose();
+			colorB.Dispose();
 		}
 
 
@@ -705,6 +710,7 @@ namespace Schroeder_Diffuser_Builder_2D
 				for (int i = 0; i < 64-1; i++)
 				{
 					Color c = AddColor(cs, pt[i], zmin, zmax);
+					brush.Dispose();
 					brush = new SolidBrush(c);
 
 					// Maps z to y so that zmin sits at y0 + h and zmax at y0; with the numbers
@@ -738,6 +744,10 @@ namespace Schroeder_Diffuser_Builder_2D
 					g.DrawString((mainW.cs.MinGraph*(1-z)).ToString("0.0").PadLeft(4) + "dB", cs.TickFont, Brushes.Black, new PointF(x0+w+5, yy-size.Height/2), strFormat);
 					
 				}
+
+				outlineP.Dispose();
+				brush.Dispose();
+				strFormat.Dispose();
 			}
 		}
 

@@ -132,7 +132,7 @@ namespace Schroeder_Diffuser_Builder_2D
                 imperial = x.rb_i.Checked;
                 // inherite w and re-calculate maximum well depth and update it in the user's interface
                 this.nud_w.Value = (decimal)w;
-                this.nud_MaxD.Value = (decimal)maxD;
+                this.nud_MaxD.Value = Math.Min(this.nud_MaxD.Maximum, Math.Max(this.nud_MaxD.Minimum, (decimal)maxD));
                 // in case that the unit is imperial, change unit in user interface from centimeter to inch units
                 this.setUnit();
                 // initial calculations
@@ -160,7 +160,7 @@ namespace Schroeder_Diffuser_Builder_2D
                 this.label9.Text = "Maximum Depth (in)";
                 this.nud_MaxD.Maximum = (decimal)(300 * cm2in);
                 this.nud_MaxD.Minimum = 1;
-                this.nud_MaxD.Value = MaxD * (decimal)cm2in;
+                this.nud_MaxD.Value = Math.Min(this.nud_MaxD.Maximum, MaxD * (decimal)cm2in);
             }
             else
             {
@@ -280,7 +280,9 @@ namespace Schroeder_Diffuser_Builder_2D
         private void depthCalculator()
         {
             this.maxD = this.freqCalculator() * c / 2 / p / freq * 100;
-            this.nud_MaxD.Value = (decimal)maxD;
+            // the box takes the depth in its own unit, held within its limits; tb_MaxD shows it whole
+            this.nud_MaxD.Value = Math.Min(this.nud_MaxD.Maximum, Math.Max(this.nud_MaxD.Minimum,
+                (decimal)(this.maxD * Math.Pow(cm2in, Convert.ToInt16(imperial)))));
             this.tb_MaxD.Text = (this.maxD * Math.Pow(cm2in, Convert.ToInt16(imperial))).ToString("#.##");
         }
         private void nud_intCons_ValueChanged(object sender, EventArgs e)
@@ -302,6 +304,7 @@ namespace Schroeder_Diffuser_Builder_2D
         {
             this.tb_freq.Visible = this.nud_MaxD.Visible = this.rb_f.Checked;
             this.tb_MaxD.Visible = this.nud_feq.Visible = !this.rb_f.Checked;
+            this.maxD = (double)(this.nud_MaxD.Value) / Math.Pow(cm2in, Convert.ToInt16(imperial));
             this.mainCalculator();
         }
         private System.Windows.Forms.NumericUpDown nud_feq;

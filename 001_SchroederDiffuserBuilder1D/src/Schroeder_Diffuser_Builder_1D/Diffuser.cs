@@ -41,7 +41,7 @@ namespace Schroeder_Diffuser_Builder_1D
         public void Save(string filepath)
         {
             var bFormatter = new BinaryFormatter();
-            using (Stream stream = File.OpenWrite(filepath))
+            using (Stream stream = File.Create(filepath))
             {
                 // Writes subclass fields such as intCons or PrimitiveRoot as well, so every class
                 // in the chain must be marked Serializable.
@@ -87,8 +87,8 @@ namespace Schroeder_Diffuser_Builder_1D
                 Diffuser sample = temp;
                 Diffuser result = new Diffuser();
                 copyCommomItems(result, temp);
-                result.Depths = new double[] { sample.Depths[0] };
-                result.dAnti = new double[] { sample.dAnti[0] };
+                result.Depths = (double[])sample.Depths.Clone();
+                result.dAnti = (double[])sample.dAnti.Clone();
                 return result;
             }
         }

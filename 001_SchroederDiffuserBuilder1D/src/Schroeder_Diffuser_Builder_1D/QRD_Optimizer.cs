@@ -68,7 +68,7 @@ namespace Schroeder_Diffuser_Builder_1D
                 w = x.qrd.WellWidth;
                 nud_w.Value = (decimal)w;
                 maxD = x.qrd.Depths.Max();
-                nud_MaxD.Value = (decimal)maxD;
+                nud_MaxD.Value = Math.Min(nud_MaxD.Maximum, Math.Max(nud_MaxD.Minimum, (decimal)maxD));
                 setUnit();
                 c = Diffuser.SpeedOfSound;
                 frozen = false;
@@ -97,7 +97,7 @@ namespace Schroeder_Diffuser_Builder_1D
                 label9.Text = "Maximum Depth (in)";
                 nud_MaxD.Maximum = (decimal)(300 * cm2in);
                 nud_MaxD.Minimum = (decimal)1;
-                nud_MaxD.Value = Maxdval * (decimal)cm2in;
+                nud_MaxD.Value = Math.Min(nud_MaxD.Maximum, Maxdval * (decimal)cm2in);
             }
             else
             {
@@ -236,7 +236,9 @@ namespace Schroeder_Diffuser_Builder_1D
         private void depthCalculator()
         {
             maxD = freqCalculator() * c / 2D / (double)p / freq * 100D;
-            nud_MaxD.Value = (decimal)maxD;
+            // The box takes the depth in its own unit, held within its limits; tb_MaxD shows it whole.
+            nud_MaxD.Value = Math.Min(nud_MaxD.Maximum, Math.Max(nud_MaxD.Minimum,
+                (decimal)(maxD * Math.Pow(cm2in, Convert.ToInt16(imperial)))));
             tb_MaxD.Text = (maxD * Math.Pow(cm2in, Convert.ToInt16(imperial))).ToString("#.##");
         }
 
@@ -259,6 +261,7 @@ namespace Schroeder_Diffuser_Builder_1D
             tb_freq.Visible = nud_MaxD.Visible = rb_f.Checked;
             tb_MaxD.Visible = nud_feq.Visible = !rb_f.Checked;
             freq = (double)nud_feq.Value;
+            maxD = (double)nud_MaxD.Value / Math.Pow(cm2in, Convert.ToInt16(imperial));
             mainCalculator();
         }
 
