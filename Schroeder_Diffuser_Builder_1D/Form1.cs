@@ -9,8 +9,8 @@ namespace Schroeder_Diffuser_Builder_1D
     [Serializable]
     public partial class Form1 : Form
     {
-        public const double cm2in = 0.39370078740157477;
-        public const double m2ft = 3.280839895013123;
+        public const double cm2in = Diffuser.CmToInches;
+        public const double m2ft = Diffuser.MetersToFeet;
 
         private bool editMood;
         private mainWindow mainW;

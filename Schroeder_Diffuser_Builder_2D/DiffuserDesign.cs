@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
+using Schroeder_Diffuser_Builder_1D;
 
 namespace Schroeder_Diffuser_Builder_2D
 {
@@ -10,8 +11,8 @@ namespace Schroeder_Diffuser_Builder_2D
     [Serializable]
     public class DiffuserDesign
     {
-        public const double cm2in = 0.39370078740157477;
-        public const double m2ft = 3.280839895013123;
+        public const double cm2in = Diffuser.CmToInches;
+        public const double m2ft = Diffuser.MetersToFeet;
         public int Prime;
         public int colN;
         public int rowN;

@@ -64,7 +64,7 @@ namespace Schroeder_Diffuser_Builder_2D
     {
         #region common variables
         public const double cm2in = 1.0 / 2.54;
-        public const double m2ft = 3.280839895013123;
+        public const double m2ft = Diffuser.MetersToFeet;
         #endregion
         #region variables and const for QRD... 
         private double maxD;
