@@ -59,7 +59,6 @@ namespace Schroeder_Diffuser_Builder_1D
             {
                 dAnti[i] = maxD - Depths[i];
             }
-            return;
         }
 
         public static Diffuser Copy(Diffuser temp)
@@ -84,11 +83,10 @@ namespace Schroeder_Diffuser_Builder_1D
             }
             else
             {
-                Diffuser sample = temp;
                 Diffuser result = new Diffuser();
                 copyCommomItems(result, temp);
-                result.Depths = (double[])sample.Depths.Clone();
-                result.dAnti = (double[])sample.dAnti.Clone();
+                result.Depths = (double[])temp.Depths.Clone();
+                result.dAnti = (double[])temp.dAnti.Clone();
                 return result;
             }
         }

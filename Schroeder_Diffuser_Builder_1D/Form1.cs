@@ -248,8 +248,7 @@ namespace Schroeder_Diffuser_Builder_1D
 
         private void nud_w_ValueChanged(object sender, EventArgs e)
         {
-            double width = (double)nud_w.Value / Math.Pow(cm2in, Convert.ToInt16(rb_i.Checked));
-            diffuser.WellWidth = width;
+            diffuser.WellWidth = (double)nud_w.Value / Math.Pow(cm2in, Convert.ToInt16(rb_i.Checked));
         }
         private void rb_i_CheckedChanged(object sender, EventArgs e)
         {
@@ -259,7 +258,7 @@ namespace Schroeder_Diffuser_Builder_1D
                 label1.Text = "Well Width (in)";
                 val = nud_w.Value;
                 nud_w.Maximum = (decimal)(100 * cm2in);
-                nud_w.Minimum = (decimal)1;
+                nud_w.Minimum = 1;
                 nud_w.Value = val * (decimal)cm2in;
                 dataGridView1.Columns[2].HeaderText = "Well Depth (in)";
                 dataGridView1.Columns[3].HeaderText = "Wood Depth (in)";
@@ -269,7 +268,7 @@ namespace Schroeder_Diffuser_Builder_1D
             {
                 label1.Text = "Well Width (cm)";
                 val = nud_w.Value;
-                nud_w.Maximum = (decimal)100;
+                nud_w.Maximum = 100;
                 nud_w.Minimum = (decimal)2.54;
                 nud_w.Value = val / (decimal)cm2in;
                 dataGridView1.Columns[2].HeaderText = "Well Depth (cm)";
@@ -277,7 +276,6 @@ namespace Schroeder_Diffuser_Builder_1D
             }
 
             dataPopulate(diffuser);
-            return;
         }
         private void cb_p_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -381,8 +379,7 @@ namespace Schroeder_Diffuser_Builder_1D
         #region Miscellaneous Events
         private void nud_f0_ValueChanged(object sender, EventArgs e)
         {
-            double val = (double)nud_f0.Value;
-            diffuser.DesignFrequency = val;
+            diffuser.DesignFrequency = (double)nud_f0.Value;
         }
         private void cb_M_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -479,14 +476,12 @@ namespace Schroeder_Diffuser_Builder_1D
 
         private void cbox_Reverse_CheckedChanged(object sender, EventArgs e)
         {
-            bool rev = cbox_Reverse.Checked;
-            diffuser.isReverse = rev;
+            diffuser.isReverse = cbox_Reverse.Checked;
         }
 
         private void cbox_phase_CheckedChanged(object sender, EventArgs e)
         {
-            bool ip = !cbox_phase.Checked;
-            diffuser.isInPhase = ip;
+            diffuser.isInPhase = !cbox_phase.Checked;
         }
 
         private void btn_refresh_Click(object sender, EventArgs e)

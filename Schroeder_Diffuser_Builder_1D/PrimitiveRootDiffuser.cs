@@ -16,8 +16,7 @@ namespace Schroeder_Diffuser_Builder_1D
         {
             SequenceLength = PrimeNumber-1;
             Depths = new double[SequenceLength];
-            int[] R;
-            R = new int[SequenceLength];
+            int[] R = new int[SequenceLength];
             R[0] = 1%PrimeNumber;
             for (int i = 0; i < SequenceLength; i++)
             {

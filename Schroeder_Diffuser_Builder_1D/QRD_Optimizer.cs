@@ -92,20 +92,20 @@ namespace Schroeder_Diffuser_Builder_1D
             {
                 label1.Text = "Well Width (in)";
                 nud_w.Maximum = (decimal)(100 * cm2in);
-                nud_w.Minimum = (decimal)1;
+                nud_w.Minimum = 1;
                 nud_w.Value = wval * (decimal)cm2in;
                 label9.Text = "Maximum Depth (in)";
                 nud_MaxD.Maximum = (decimal)(300 * cm2in);
-                nud_MaxD.Minimum = (decimal)1;
+                nud_MaxD.Minimum = 1;
                 nud_MaxD.Value = Math.Min(nud_MaxD.Maximum, Maxdval * (decimal)cm2in);
             }
             else
             {
                 label1.Text = "Well Width (cm)";
-                nud_w.Maximum = (decimal)100;
+                nud_w.Maximum = 100;
                 nud_w.Minimum = (decimal)2.54;
                 label9.Text = "Maximum Depth (cm)";
-                nud_MaxD.Maximum = (decimal)300;
+                nud_MaxD.Maximum = 300;
                 nud_MaxD.Minimum = (decimal)2.54;
             }
         }
@@ -121,11 +121,9 @@ namespace Schroeder_Diffuser_Builder_1D
             int[] index = new int[p];
             int[] recMAX = new int[p];
             int min = p;
-            int kint = 0;
-            for (kint = 0; kint < p; kint++)
+            for (int kint = 0; kint < p; kint++)
             {
-                int n = 0;
-                for (n = 0; n < p; n++)
+                for (int n = 0; n < p; n++)
                 {
                     index[n] = ((n * n) + kint) % p;
                 }
@@ -141,9 +139,9 @@ namespace Schroeder_Diffuser_Builder_1D
                 // The deepest well is min/p of half a wavelength, so f = min·c/(2·p·maxD), with
                 // 100 turning centimetres into metres; p = 5, min = 2 and maxD = 50 cm give 0.4·c
                 // Hz.
-                minF = (((double)min * c) / (double)p) / 2D / maxD * 100D;
+                minF = min * c / p / 2D / maxD * 100D;
                 recN = (int)(c / 2D / w / minF * 100D) + 1;
-                recW = c / 2D / (double)p / minF * 100D;
+                recW = c / 2D / p / minF * 100D;
                 string recW_unit;
                 if (imperial)
                 {
@@ -161,9 +159,9 @@ namespace Schroeder_Diffuser_Builder_1D
             {
                 // Inverts the frequency formula to get the depth at which the best offset reaches
                 // freq.
-                minMaxD = min * c / 2 / (double)p / freq * 100D;
+                minMaxD = min * c / 2 / p / freq * 100D;
                 recN = (int)(c / 2 / w / freq * 100D) + 1;
-                recW = c / 2D / (double)p / freq * 100D;
+                recW = c / 2D / p / freq * 100D;
                 string recW_unit, minMaxD_unit;
                 if (imperial)
                 {
@@ -212,14 +210,13 @@ namespace Schroeder_Diffuser_Builder_1D
         private int freqCalculator()
         {
             int[] index = new int[p];
-            int n = 0;
-            for (n = 0; n < p; n++)
+            for (int n = 0; n < p; n++)
             {
                 index[n] = ((n * n) + intCons) % p;
             }
             if (rb_f.Checked)
             {
-                freq = (double)((double)index.Max() * c / (double)p) / 2D / maxD * 100D;
+                freq = index.Max() * c / p / 2D / maxD * 100D;
                 tb_freq.Text = freq.ToString("#.##");
             }
             return index.Max();
@@ -235,7 +232,7 @@ namespace Schroeder_Diffuser_Builder_1D
 
         private void depthCalculator()
         {
-            maxD = freqCalculator() * c / 2D / (double)p / freq * 100D;
+            maxD = freqCalculator() * c / 2D / p / freq * 100D;
             // The box takes the depth in its own unit, held within its limits; tb_MaxD shows it whole.
             nud_MaxD.Value = Math.Min(nud_MaxD.Maximum, Math.Max(nud_MaxD.Minimum,
                 (decimal)(maxD * Math.Pow(cm2in, Convert.ToInt16(imperial)))));

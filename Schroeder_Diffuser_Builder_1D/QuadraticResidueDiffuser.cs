@@ -15,8 +15,7 @@ namespace Schroeder_Diffuser_Builder_1D
         {
             SequenceLength = PrimeNumber;
             Depths = new double[SequenceLength];
-            int[] R;
-            R = new int[SequenceLength];
+            int[] R = new int[SequenceLength];
             for (int i = 0; i < SequenceLength; i++)
             {
                 R[i] = (i * i + intCons) % PrimeNumber;

@@ -45,7 +45,7 @@ namespace Schroeder_Diffuser_Builder_2D
                     if (!isInPhase)
                         WellDepths[x, y] = p1[x, y] * SpeedOfSound / DesignFrequency / 2.0 / Prime * 100;
                     else
-                        WellDepths[x, y] = ((int)Prime - p1[x, y]) * SpeedOfSound / DesignFrequency / 2.0 / Prime * 100;
+                        WellDepths[x, y] = (Prime - p1[x, y]) * SpeedOfSound / DesignFrequency / 2.0 / Prime * 100;
                 }
             }
             //Check max
@@ -119,11 +119,11 @@ namespace Schroeder_Diffuser_Builder_2D
                     {
                         if (FormulaName == "Cox&D'Antonio")
                         {
-                            WellDepths[x, y] = ((int)Prime - p1[x, y]) * SpeedOfSound / DesignFrequency / 2.0 / (Prime - 1) * 100;
+                            WellDepths[x, y] = (Prime - p1[x, y]) * SpeedOfSound / DesignFrequency / 2.0 / (Prime - 1) * 100;
                         }
                         else if (FormulaName == "Feldman")
                         {
-                            WellDepths[x, y] = ((int)Prime - p1[x, y]) * SpeedOfSound / DesignFrequency / 2.0 / Prime * 100;
+                            WellDepths[x, y] = (Prime - p1[x, y]) * SpeedOfSound / DesignFrequency / 2.0 / Prime * 100;
                         }
                     }
                 }

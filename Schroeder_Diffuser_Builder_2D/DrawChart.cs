@@ -761,16 +761,14 @@ namespace Schroeder_Diffuser_Builder_2D
 		private Color AddColor(ChartStyle cs, Point3 pt, float zmin, float zmax)
 		{
 			int n = CMap.GetLength(0);
-			float dz = (float)Math.Sqrt((double)(pt.Z*pt.Z+pt.X*pt.X+pt.Y*pt.Y));
-			int colorIndex = (int)Math.Round((double)((n*(dz-zmin) + (zmax-dz)) / (zmax-zmin)));
+			float dz = (float)Math.Sqrt(pt.Z*pt.Z+pt.X*pt.X+pt.Y*pt.Y);
+			int colorIndex = (int)Math.Round((n*(dz-zmin) + (zmax-dz)) / (zmax-zmin));
 			if (colorIndex < 1) colorIndex = 1;
 			if (colorIndex > n) colorIndex = n;
 
 			// An alpha of 160 makes every surface, mesh and colour-bar colour partly transparent;
 			// column 0 of the row is never read.
-			Color c = Color.FromArgb(160, CMap[colorIndex-1, 1], CMap[colorIndex-1, 2], CMap[colorIndex-1, 3]);
-
-			return c;
+			return Color.FromArgb(160, CMap[colorIndex-1, 1], CMap[colorIndex-1, 2], CMap[colorIndex-1, 3]);
 		}
 		#endregion
 	}

@@ -313,7 +313,7 @@ namespace Schroeder_Diffuser_Builder_2D
 
         private void nud_feq_ValueChanged(object sender, EventArgs e)
         {
-            this.freq = (double)((this.nud_feq.Value));
+            this.freq = (double)this.nud_feq.Value;
             this.mainCalculator();
         }
         protected override void Dispose(bool disposing)
