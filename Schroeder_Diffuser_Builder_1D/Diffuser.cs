@@ -63,20 +63,20 @@ namespace Schroeder_Diffuser_Builder_1D
 
         public static Diffuser Copy(Diffuser temp)
         {
-            string a = temp.GetType().Name;
-            if(a == "QuadraticResidueDiffuser")
+            string typeName = temp.GetType().Name;
+            if(typeName == "QuadraticResidueDiffuser")
             {
                 QuadraticResidueDiffuser QRDTemp = (QuadraticResidueDiffuser)temp;
                 QuadraticResidueDiffuser result = new QuadraticResidueDiffuser();
-                copyCommomItems(result, temp);
+                copyCommonItems(result, temp);
                 result.intCons = QRDTemp.intCons;
                 return result;
             }
-            else if(a=="PrimitiveRootDiffuser")
+            else if(typeName=="PrimitiveRootDiffuser")
             {
                 PrimitiveRootDiffuser PRDTemp = (PrimitiveRootDiffuser)temp;
                 PrimitiveRootDiffuser result = new PrimitiveRootDiffuser();
-                copyCommomItems(result, temp);
+                copyCommonItems(result, temp);
                 result.PrimitiveRoot = PRDTemp.PrimitiveRoot;
                 result.DesignMethod = PRDTemp.DesignMethod;
                 return result;
@@ -84,14 +84,14 @@ namespace Schroeder_Diffuser_Builder_1D
             else
             {
                 Diffuser result = new Diffuser();
-                copyCommomItems(result, temp);
+                copyCommonItems(result, temp);
                 result.Depths = (double[])temp.Depths.Clone();
                 result.dAnti = (double[])temp.dAnti.Clone();
                 return result;
             }
         }
 
-        private static void copyCommomItems(Diffuser theCopy, Diffuser sample)
+        private static void copyCommonItems(Diffuser theCopy, Diffuser sample)
         {
             theCopy.PrimeNumber = sample.PrimeNumber;
             theCopy.SequenceLength = sample.SequenceLength;

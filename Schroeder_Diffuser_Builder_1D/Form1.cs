@@ -12,13 +12,13 @@ namespace Schroeder_Diffuser_Builder_1D
         public const double cm2in = Diffuser.CmToInches;
         public const double m2ft = Diffuser.MetersToFeet;
 
-        private bool editMood;
+        private bool editMode;
         private mainWindow mainW;
         public QuadraticResidueDiffuser qrd = new QuadraticResidueDiffuser();
         public PrimitiveRootDiffuser prd = new PrimitiveRootDiffuser();
         public Diffuser diffuser = new Diffuser();
 
-        public Form1(mainWindow mw, bool boo, Diffuser doo)
+        public Form1(mainWindow mw, bool isEdit, Diffuser chosen)
         {
             InitializeComponent();
             //DataGridView Setup
@@ -34,16 +34,16 @@ namespace Schroeder_Diffuser_Builder_1D
 
             mainW = mw;//keep a reference
 
-            editMood = boo;
-            if (editMood) btn_send.Text = "OK";
+            editMode = isEdit;
+            if (editMode) btn_send.Text = "OK";
 
-            if (doo == null)
+            if (chosen == null)
             {
                 refreshDiffuser();
             }
             else
             {
-                diffuser = Diffuser.Copy(doo);
+                diffuser = Diffuser.Copy(chosen);
                 popChosenDiffuser(diffuser);
             }
 
@@ -403,7 +403,7 @@ namespace Schroeder_Diffuser_Builder_1D
                 return;
             }
             Diffuser tempdf = Diffuser.Copy(diffuser);
-            if (editMood)
+            if (editMode)
             {
                 for (int i = 0; i < mainW.selR.Length; i++)//selR can be multiple
                 {
@@ -411,7 +411,7 @@ namespace Schroeder_Diffuser_Builder_1D
                     mainW.dfs.Insert(mainW.selR[i], tempdf);
                 }
                 mainW.dataEdit();
-                editMood = false;
+                editMode = false;
                 Close();
             }
             else

@@ -53,21 +53,21 @@ namespace Schroeder_Diffuser_Builder_1D
         /// Loads p, the constant, the width and the deepest of the main form's well depths,
         /// converts the displays to the chosen unit, and calculates once at the end.
         /// </summary>
-        public QRD_Optimizer(Form1 x)
+        public QRD_Optimizer(Form1 form1)
         {
             InitializeComponent();
             try
             {
-                frm1 = x;
-                p = x.qrd.PrimeNumber;
+                frm1 = form1;
+                p = form1.qrd.PrimeNumber;
                 cb_N.SelectedItem = p.ToString();
-                intCons = x.qrd.intCons;
-                nud_intCons.Maximum = x.cb_intCons.Items.Count - 1;
+                intCons = form1.qrd.intCons;
+                nud_intCons.Maximum = form1.cb_intCons.Items.Count - 1;
                 nud_intCons.Value = intCons;
-                imperial = x.rb_i.Checked;
-                w = x.qrd.WellWidth;
+                imperial = form1.rb_i.Checked;
+                w = form1.qrd.WellWidth;
                 nud_w.Value = (decimal)w;
-                maxD = x.qrd.Depths.Max();
+                maxD = form1.qrd.Depths.Max();
                 nud_MaxD.Value = Math.Min(nud_MaxD.Maximum, Math.Max(nud_MaxD.Minimum, (decimal)maxD));
                 setUnit();
                 c = Diffuser.SpeedOfSound;
@@ -116,7 +116,7 @@ namespace Schroeder_Diffuser_Builder_1D
         /// offset 0 always sets a candidate. For p = 5 the maxima are 4, 2, 3, 4, 4, giving min = 2
         /// and recIntCons = 1.
         /// </summary>
-        private void optimizer(bool pp)
+        private void optimizer(bool optimizeFrequency)
         {
             int[] index = new int[p];
             int[] recMAX = new int[p];
@@ -134,7 +134,7 @@ namespace Schroeder_Diffuser_Builder_1D
                     recIntCons = kint;
                 }
             }
-            if (pp) // when optimize frequency
+            if (optimizeFrequency) // when optimize frequency
             {
                 // The deepest well is min/p of half a wavelength, so f = min·c/(2·p·maxD), with
                 // 100 turning centimetres into metres; p = 5, min = 2 and maxD = 50 cm give 0.4·c

@@ -71,9 +71,9 @@ namespace Schroeder_Diffuser_Builder_2D
         /// </summary>
         private Matrix3 mScale;
 
-        public ChartStyle(mainWindow x)
+        public ChartStyle(mainWindow mw)
         {
-            mainW = x;
+            mainW = mw;
             gridStyle = new LineStyle();
             axisStyle = new LineStyle();
         }
@@ -193,7 +193,7 @@ namespace Schroeder_Diffuser_Builder_2D
 
             if (IsZGrid == true)
             {
-                Matrix3 mShpere = new Matrix3();
+                Matrix3 mSphere = new Matrix3();
                 Point3[] p;
                 PointF[] pass;
 
@@ -208,7 +208,7 @@ namespace Schroeder_Diffuser_Builder_2D
                         pass = new PointF[19];
 
                         for (int k = 0; k < p.Length; k++)
-                            p[k] = mShpere.Spherical(i, k * 10, (90 - j * 30));
+                            p[k] = mSphere.Spherical(i, k * 10, (90 - j * 30));
 
                         for (int k = 0; k < p.Length; k++)
                         {

@@ -49,8 +49,8 @@ namespace Schroeder_Diffuser_Builder_2D
             {
                 QRD sample = (QRD)temp;
                 QRD copy = new QRD();
-                copyCommomItems1(copy, temp);
-                copyCommomItems2(copy, temp);
+                copyCommonItems(copy, temp);
+                copyDepths(copy, temp);
                 copy.intCons = sample.intCons;
                 return copy;
             }
@@ -58,7 +58,7 @@ namespace Schroeder_Diffuser_Builder_2D
             {
                 QrdGrid sample = (QrdGrid)temp;
                 QrdGrid copy = new QrdGrid();
-                copyCommomItems1(copy, temp);
+                copyCommonItems(copy, temp);
                 copy.WellDepths = new double[sample.WellDepths.GetLength(0), sample.WellDepths.GetLength(1)];
                 copy.maxD = sample.maxD;
                 for (int row = 0; row < sample.WellDepths.GetLength(0); row++)
@@ -75,8 +75,8 @@ namespace Schroeder_Diffuser_Builder_2D
             {
                 PRD sample = (PRD)temp;
                 PRD copy = new PRD();
-                copyCommomItems1(copy, temp);
-                copyCommomItems2(copy, temp);
+                copyCommonItems(copy, temp);
+                copyDepths(copy, temp);
                 copy.PrimitiveRoot = sample.PrimitiveRoot;
                 copy.Equation = sample.Equation;
                 return copy;
@@ -85,7 +85,7 @@ namespace Schroeder_Diffuser_Builder_2D
             {
                 PrdGrid sample = (PrdGrid)temp;
                 PrdGrid copy = new PrdGrid();
-                copyCommomItems1(copy, temp);
+                copyCommonItems(copy, temp);
                 copy.WellDepths = new double[sample.WellDepths.GetLength(0), sample.WellDepths.GetLength(1)];
                 copy.maxD = sample.maxD;
                 for (int row = 0; row < sample.WellDepths.GetLength(0); row++)
@@ -105,7 +105,7 @@ namespace Schroeder_Diffuser_Builder_2D
             }
         }
 
-        private static void copyCommomItems1(DiffuserDesign theCopy, DiffuserDesign sample)
+        private static void copyCommonItems(DiffuserDesign theCopy, DiffuserDesign sample)
         {
             theCopy.Prime = sample.Prime;
             theCopy.SequenceLength = sample.SequenceLength;
@@ -120,7 +120,7 @@ namespace Schroeder_Diffuser_Builder_2D
             theCopy.rowID = sample.rowID;
         }
 
-        private static void copyCommomItems2(DiffuserDesign theCopy, DiffuserDesign sample)
+        private static void copyDepths(DiffuserDesign theCopy, DiffuserDesign sample)
         {
             theCopy.Depths = new double[sample.Depths.Length];
             for (int i = 0; i < sample.Depths.Length; i++)

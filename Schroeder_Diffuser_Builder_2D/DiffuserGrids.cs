@@ -30,22 +30,22 @@ namespace Schroeder_Diffuser_Builder_2D
         {
             SequenceLength = Prime;		//# of wells
             WellDepths = new double[SequenceLength, SequenceLength];
-            int[,] p1 = new int[SequenceLength, SequenceLength];
+            int[,] residues = new int[SequenceLength, SequenceLength];
             colN = SequenceLength; rowN = SequenceLength;
             for (int x = 0; x < SequenceLength; x++)
             {
                 for (int y = 0; y < SequenceLength; y++)
                 {
                     //calculate the phase shift
-                    p1[x, y] = (x * x + y * y + intCons) % Prime;
+                    residues[x, y] = (x * x + y * y + intCons) % Prime;
                     // Example with Prime 7, x 1, y 2, intCons 0, SpeedOfSound 343 and
                     // DesignFrequency 500: residue 5 gives 5*343/500/2/7*100 = 24.5. The in-phase
                     // branch uses 7-5 = 2 to give 9.8, and there a residue of 0 becomes the
                     // deepest well.
                     if (!isInPhase)
-                        WellDepths[x, y] = p1[x, y] * SpeedOfSound / DesignFrequency / 2.0 / Prime * 100;
+                        WellDepths[x, y] = residues[x, y] * SpeedOfSound / DesignFrequency / 2.0 / Prime * 100;
                     else
-                        WellDepths[x, y] = (Prime - p1[x, y]) * SpeedOfSound / DesignFrequency / 2.0 / Prime * 100;
+                        WellDepths[x, y] = (Prime - residues[x, y]) * SpeedOfSound / DesignFrequency / 2.0 / Prime * 100;
                 }
             }
             //Check max
@@ -80,50 +80,50 @@ namespace Schroeder_Diffuser_Builder_2D
             SequenceLength = Prime - 1;		//# of wells
             WellDepths = new double[SequenceLength, SequenceLength];
             colN = SequenceLength; rowN = SequenceLength;
-            int[,] p1 = new int[SequenceLength, SequenceLength];
-            int[] p2 = new int[SequenceLength];
-            int[] p3 = new int[SequenceLength];
-            // p2 and p3 hold PrimitiveRoot raised to the row and column index, mod Prime, starting
-            // from the zeroth power.
-            p2[0] = 1 % Prime; p3[0] = 1 % Prime;
+            int[,] residues = new int[SequenceLength, SequenceLength];
+            int[] rowPowers = new int[SequenceLength];
+            int[] colPowers = new int[SequenceLength];
+            // rowPowers and colPowers hold PrimitiveRoot raised to the row and column index, mod
+            // Prime, starting from the zeroth power.
+            rowPowers[0] = 1 % Prime; colPowers[0] = 1 % Prime;
             for (int x = 0; x < SequenceLength; x++)
             {
                 if (x != 0)
-                    p2[x] = (PrimitiveRoot * p2[x - 1]) % Prime;
+                    rowPowers[x] = (PrimitiveRoot * rowPowers[x - 1]) % Prime;
 
                 for (int y = 0; y < SequenceLength; y++)
                 {
-                    // p3 is rebuilt on every row pass with the same values, so p3[y] is ready
-                    // before p1 reads it.
+                    // colPowers is rebuilt on every row pass with the same values, so colPowers[y]
+                    // is ready before residues reads it.
                     if (y != 0)
-                        p3[y] = (PrimitiveRoot * p3[y - 1]) % Prime;
+                        colPowers[y] = (PrimitiveRoot * colPowers[y - 1]) % Prime;
 
                     ////calculate the phase shift
-                    p1[x, y] = (p2[x] + p3[y]) % Prime;
+                    residues[x, y] = (rowPowers[x] + colPowers[y]) % Prime;
 
                     if (!isInPhase)
                     {
                         // Example with Prime 7 and PrimitiveRoot 3: powers run 1,3,2,6,4,5, so
-                        // p1[1,2] = (3+2)%7 = 5. With SpeedOfSound 343 and DesignFrequency 500
+                        // residues[1,2] = (3+2)%7 = 5. With SpeedOfSound 343 and DesignFrequency 500
                         // this gives 5*343/500/2/6*100 ≈ 28.6, while Feldman gives 24.5.
                         if (FormulaName == "Cox&D'Antonio")
                         {
-                            WellDepths[x, y] = p1[x, y] * SpeedOfSound / DesignFrequency / 2.0 / (Prime - 1) * 100;
+                            WellDepths[x, y] = residues[x, y] * SpeedOfSound / DesignFrequency / 2.0 / (Prime - 1) * 100;
                         }
                         else if (FormulaName == "Feldman")
                         {
-                            WellDepths[x, y] = p1[x, y] * SpeedOfSound / DesignFrequency / 2.0 / Prime * 100;
+                            WellDepths[x, y] = residues[x, y] * SpeedOfSound / DesignFrequency / 2.0 / Prime * 100;
                         }
                     }
                     else
                     {
                         if (FormulaName == "Cox&D'Antonio")
                         {
-                            WellDepths[x, y] = (Prime - p1[x, y]) * SpeedOfSound / DesignFrequency / 2.0 / (Prime - 1) * 100;
+                            WellDepths[x, y] = (Prime - residues[x, y]) * SpeedOfSound / DesignFrequency / 2.0 / (Prime - 1) * 100;
                         }
                         else if (FormulaName == "Feldman")
                         {
-                            WellDepths[x, y] = (Prime - p1[x, y]) * SpeedOfSound / DesignFrequency / 2.0 / Prime * 100;
+                            WellDepths[x, y] = (Prime - residues[x, y]) * SpeedOfSound / DesignFrequency / 2.0 / Prime * 100;
                         }
                     }
                 }

@@ -53,9 +53,9 @@ namespace Schroeder_Diffuser_Builder_2D
 		private bool showFin = false;
 
 
-		public DrawChart(mainWindow x)
+		public DrawChart(mainWindow mw)
 		{
-			mainW = x;
+			mainW = mw;
 			mAE = mainW.ViewMatrix;
 			mScale = mainW.mScale1;
 		}

@@ -110,26 +110,26 @@ namespace Schroeder_Diffuser_Builder_2D
         /// <summary>
         /// constructor of QRD, all important variable will be inherited from Form1 class using this constructor
         /// </summary>
-        public QRD_Optimizer(Form1 x)
+        public QRD_Optimizer(Form1 form1)
         {
             InitializeComponent();
             try
             {
-                frm1 = x;
+                frm1 = form1;
                 // inheriting p, intCons, w and re-calculate maximum well depth
-                this.p = x.qrd.PrimeNumber;
-                this.intCons = x.qrd.intCons;
-                this.w = x.qrd.WellWidth;
-                this.maxD = x.qrd.Depths.Max();
+                this.p = form1.qrd.PrimeNumber;
+                this.intCons = form1.qrd.intCons;
+                this.w = form1.qrd.WellWidth;
+                this.maxD = form1.qrd.Depths.Max();
                 this.c = DiffuserDesign.SpeedOfSound;
                 // set N drop menu to intheriting it's initial value
                 this.cb_N.SelectedItem = p.ToString();
                 // set nud_intCons maximum value according to the length of drop menu of Form1's user interface
                 // inherite intCons
-                this.nud_intCons.Maximum = x.cb_intCons.Items.Count - 1;
+                this.nud_intCons.Maximum = form1.cb_intCons.Items.Count - 1;
                 this.nud_intCons.Value = intCons;
                 // check if the current unit value of Form1 is imperial
-                imperial = x.rb_i.Checked;
+                imperial = form1.rb_i.Checked;
                 // inherite w and re-calculate maximum well depth and update it in the user's interface
                 this.nud_w.Value = (decimal)w;
                 this.nud_MaxD.Value = Math.Min(this.nud_MaxD.Maximum, Math.Max(this.nud_MaxD.Minimum, (decimal)maxD));
@@ -176,11 +176,11 @@ namespace Schroeder_Diffuser_Builder_2D
         /// <summary>
         /// main optimizer which calculate the best QRD for a given well depth and well width
         /// </summary>
-        private void optimizer(bool pp)
+        private void optimizer(bool optimizeFrequency)
         {
             int[] s = new int[p];
             int[] recIC = new int[p];
-            int recIC_tepm = p;
+            int recIC_min = p;
             #region QRD sequence calculation
             for (int j = 0; j < p; j++)
             {
@@ -189,17 +189,17 @@ namespace Schroeder_Diffuser_Builder_2D
                     s[i] = (i * i + j) % p;
                 }
                 recIC[j] = s.Max();
-                if (recIC[j] < recIC_tepm)
+                if (recIC[j] < recIC_min)
                 {
-                    recIC_tepm = recIC[j];
+                    recIC_min = recIC[j];
                     recIntCons = j;
                 }
             }
             #endregion
             // given well width and well depth for a QRD, lowest frequency and well depth (evenly distributed) were calculated
-            if (pp == true)
+            if (optimizeFrequency)
             {
-                this.minF = recIC_tepm * c / p / 2 / maxD * 100;
+                this.minF = recIC_min * c / p / 2 / maxD * 100;
                 this.recN = (int)(c / 2 / w / minF * 100) + 1;
                 this.recW = c / 2 / p / minF * 100;
                 string reWString;
@@ -217,7 +217,7 @@ namespace Schroeder_Diffuser_Builder_2D
             // and well depth (less evenly distributed) were calculated
             else
             {
-                this.minMaxD = recIC_tepm * c / 2 / p / freq * 100;
+                this.minMaxD = recIC_min * c / 2 / p / freq * 100;
                 this.recN = (int)(c / 2 / w / freq * 100) + 1;
                 this.recW = c / 2 / p / freq * 100;
                 string MaxDString, recWString;
